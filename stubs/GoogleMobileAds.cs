@@ -70,5 +70,10 @@ namespace GoogleMobileAds.Api
             Console.WriteLine("Interstitial shown");
             loaded = false;
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 }

@@ -23,6 +23,7 @@ namespace Assets.Scripts {
             }
             // Reloads after every show attempt, so a later back press can show a fresh ad. An ad
             // still loading is skipped, not waited for.
+            interstitial.Destroy();
             RequestInterstitial();
         }
 
